@@ -3,8 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Properties;
-    using pritaLia.Components;
 
     /// <summary>
     /// COM-visible dual interface: the Guid fixes the interface identity for COM clients, so

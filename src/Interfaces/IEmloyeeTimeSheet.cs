@@ -3,9 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Serializable;
-    using Resto.Framework.Common.SecureApi;
-    using Resto.Framework.Common.Conventions.DataInput;
 
     /// <summary>
     /// A timesheet for one department and legal entity. The item array and the first/next cursor

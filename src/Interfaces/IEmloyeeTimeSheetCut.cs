@@ -3,7 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Serializable;
 
     /// <summary>
     /// One cut of an employee timesheet. Dates and durations are also exposed as strings for

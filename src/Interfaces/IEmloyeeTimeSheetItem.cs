@@ -3,7 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Serializable;
 
     /// <summary>
     /// Most typed values have a twin "_XAsString" string property, so COM clients without DateTime

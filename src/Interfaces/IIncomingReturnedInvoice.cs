@@ -3,7 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Serializable;
 
     /// <summary>
     /// Read-only view of an incoming return document. Every member is get-only, so clients cannot

@@ -3,8 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Serializable;
-    using pritaLia.Components;
 
     /// <summary>
     /// Read-only header for an incoming service document. The items reuse IInvoiceItem, so service

@@ -3,8 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
 
-    using pritaLia.Properties;
-    using pritaLia.Components;
 
     /// <summary>
     /// Two-way catalogue exchange with the server: import and export of nomenclature, price lists

@@ -3,9 +3,6 @@ namespace pritaLia.Interfaces
     using System;
     using System.Runtime.InteropServices;
     using log4net;
-    using pritaLia.Serializable;
-    using pritaLia.Properties;
-    using Resto.Framework.Common.SecureApi;
 
     /// <summary>
     /// Older loader that takes a date range instead of an IDocumentFilter. It also saves invoices
