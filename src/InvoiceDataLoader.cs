@@ -60,14 +60,21 @@ namespace pritaLia {
 			set { DefaultDocumentFilter.IncludeUnprocessed = value; }
 		}
 
+		/// <summary>
+		/// Writes the invoices with XmlHelper, in a container of the configured crypter. A failure
+		/// is logged there, not thrown.
+		/// </summary>
 		public void SaveInvoiceData(string fileName, Interfaces.IInvoiceData[] invoiceData) {
+			Internal.XmlHelper.SaveXmlClass(fileName, invoiceData.Cast<InvoiceData>().ToArray());
 		}
 
 		/// <summary>
-		/// Always returns an empty array, whatever the file and dates are.
+		/// Reads the invoices SaveInvoiceData wrote and returns those dated within the range, both
+		/// ends included. A file that cannot be read is logged and the error rethrown.
 		/// </summary>
 		public Interfaces.IInvoiceData[] LoadInvoiceDataFromFile(string fileName, DateTime dateFrom, DateTime dateTo) {
-			Interfaces.IInvoiceData[] retval = new InvoiceData[0];
+			var invoices = Internal.XmlHelper.LoadXmlClass<InvoiceData[]>(fileName);
+			Interfaces.IInvoiceData[] retval = invoices.Where(i => i.Date >= dateFrom && i.Date <= dateTo).ToArray();
 			return retval;
 		}
 
