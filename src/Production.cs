@@ -1,50 +1,15 @@
 using System.Runtime.InteropServices;
 using pritaLia.Interfaces;
-using pritaLia.Internal;
 
 namespace pritaLia
 {
 	/// <summary>
-	/// COM-visible production document, read-only for COM callers: the goods that go out
-	/// and the goods that come in, each list with its own walk.
+	/// COM-visible production document; its lines are those of ProductionDocument.
 	/// </summary>
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("17B28DD6-0FFF-46A7-BCB9-ABE271E40DC6")]
-	public class Production : DocumentHeader, IProduction
+	public class Production : ProductionDocument, IProduction
 	{
-		internal readonly ListAsArray<IProductionItem> outcomeItems = new ListAsArray<IProductionItem>();
-
-		internal readonly ListAsArray<IProductionItem> incomeItems = new ListAsArray<IProductionItem>();
-
-		public IProductionItem[] OutcomeItems
-		{
-			get { return outcomeItems.Values; }
-		}
-
-		public IProductionItem[] IncomeItems
-		{
-			get { return incomeItems.Values; }
-		}
-
-		public IProductionItem GetFirstOutcomeItems()
-		{
-			return outcomeItems.GetFirst();
-		}
-
-		public IProductionItem GetNextOutcomeItems()
-		{
-			return outcomeItems.GetNext();
-		}
-
-		public IProductionItem GetFirstIncomeItems()
-		{
-			return incomeItems.GetFirst();
-		}
-
-		public IProductionItem GetNextIncomeItems()
-		{
-			return incomeItems.GetNext();
-		}
 	}
 }

@@ -1,50 +1,15 @@
 using System.Runtime.InteropServices;
 using pritaLia.Interfaces;
-using pritaLia.Internal;
 
 namespace pritaLia
 {
 	/// <summary>
-	/// COM-visible transformation document, read-only for COM callers: the goods that go out
-	/// and the goods that come in, each list with its own walk.
+	/// COM-visible transformation document; its lines are those of ProductionDocument.
 	/// </summary>
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("925A263B-6850-47F3-BCD1-4F1DDBEB8352")]
-	public class Transformation : DocumentHeader, ITransformation
+	public class Transformation : ProductionDocument, ITransformation
 	{
-		internal readonly ListAsArray<IProductionItem> outcomeItems = new ListAsArray<IProductionItem>();
-
-		internal readonly ListAsArray<IProductionItem> incomeItems = new ListAsArray<IProductionItem>();
-
-		public IProductionItem[] OutcomeItems
-		{
-			get { return outcomeItems.Values; }
-		}
-
-		public IProductionItem[] IncomeItems
-		{
-			get { return incomeItems.Values; }
-		}
-
-		public IProductionItem GetFirstOutcomeItems()
-		{
-			return outcomeItems.GetFirst();
-		}
-
-		public IProductionItem GetNextOutcomeItems()
-		{
-			return outcomeItems.GetNext();
-		}
-
-		public IProductionItem GetFirstIncomeItems()
-		{
-			return incomeItems.GetFirst();
-		}
-
-		public IProductionItem GetNextIncomeItems()
-		{
-			return incomeItems.GetNext();
-		}
 	}
 }

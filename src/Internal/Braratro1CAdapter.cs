@@ -337,10 +337,7 @@ namespace pritaLia.Internal
 			var result = new Productions();
 			foreach (var document in documents)
 			{
-				var production = new Production();
-				FillHeader(production, document);
-				FillProductionItems(document, production.incomeItems, production.outcomeItems);
-				result.array.Add(production);
+				result.array.Add(ConvertProductionDocument(new Production(), document));
 			}
 			return result;
 		}
@@ -350,18 +347,18 @@ namespace pritaLia.Internal
 			var result = new Transformations();
 			foreach (var document in documents)
 			{
-				var transformation = new Transformation();
-				FillHeader(transformation, document);
-				FillProductionItems(document, transformation.incomeItems, transformation.outcomeItems);
-				result.array.Add(transformation);
+				result.array.Add(ConvertProductionDocument(new Transformation(), document));
 			}
 			return result;
 		}
 
-		/// <summary>Puts each line into the incoming or the outgoing list by its Income flag.</summary>
-		private static void FillProductionItems(ExternalDocument document,
-			ListAsArray<IProductionItem> incomeItems, ListAsArray<IProductionItem> outcomeItems)
+		/// <summary>
+		/// Fills the header and puts each line into the incoming or the outgoing list by its Income
+		/// flag.
+		/// </summary>
+		private static T ConvertProductionDocument<T>(T target, ExternalDocument document) where T : ProductionDocument
 		{
+			FillHeader(target, document);
 			foreach (var source in document.Items)
 			{
 				var item = new ProductionItem
@@ -375,8 +372,9 @@ namespace pritaLia.Internal
 					TargetDishAccountingCategoryCode = source.TargetDishAccountingCategoryCode
 				};
 				FillItem(item, source, document);
-				(source.Income ? incomeItems : outcomeItems).Add(item);
+				(source.Income ? target.incomeItems : target.outcomeItems).Add(item);
 			}
+			return target;
 		}
 
 		/// <summary>
