@@ -12,25 +12,9 @@ namespace pritaLia
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("07E79821-8FA9-4FD6-BD08-5F9A03D4E07B")]
-	public class IncomingReturnedInvoice : DocumentHeader, IIncomingReturnedInvoice
+	public class IncomingReturnedInvoice : ReturnDocument, IIncomingReturnedInvoice
 	{
 		internal ListAsArray<IIncomingReturnedInvoiceItem> items = new ListAsArray<IIncomingReturnedInvoiceItem>();
-
-		public string RevenueAccountCode { get; internal set; }
-
-		public string RevenueAccountName { get; internal set; }
-
-		public string WriteoffAccountCode { get; internal set; }
-
-		public string WriteoffAccountName { get; internal set; }
-
-		public string CustomerINN { get; internal set; }
-
-		public string CustomerCode { get; internal set; }
-
-		public string CustomerName { get; internal set; }
-
-		public string Invoice { get; internal set; }
 
 		public string OutgoingInvoiceNumber { get; internal set; }
 

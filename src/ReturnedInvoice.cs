@@ -11,25 +11,9 @@ namespace pritaLia
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("B42158AD-F397-498F-9F19-F4EB512FB46D")]
-	public class ReturnedInvoice : DocumentHeader, IReturnedInvoice
+	public class ReturnedInvoice : ReturnDocument, IReturnedInvoice
 	{
 		internal ListAsArray<IReturnedInvoiceItem> items = new ListAsArray<IReturnedInvoiceItem>();
-
-		public string RevenueAccountCode { get; internal set; }
-
-		public string RevenueAccountName { get; internal set; }
-
-		public string WriteoffAccountCode { get; internal set; }
-
-		public string WriteoffAccountName { get; internal set; }
-
-		public string CustomerINN { get; internal set; }
-
-		public string CustomerCode { get; internal set; }
-
-		public string CustomerName { get; internal set; }
-
-		public string Invoice { get; internal set; }
 
 		public string IncomingInvoiceNumber { get; internal set; }
 

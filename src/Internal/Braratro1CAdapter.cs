@@ -148,36 +148,12 @@ namespace pritaLia.Internal
 			var result = new ReturnedInvoices();
 			result.array.Set(documents.Select(d =>
 			{
-				var invoice = new ReturnedInvoice
+				var invoice = FillReturn(new ReturnedInvoice
 				{
-					RevenueAccountCode = d.AccountCode,
-					RevenueAccountName = d.AccountName,
-					WriteoffAccountCode = d.WriteoffAccountCode,
-					WriteoffAccountName = d.WriteoffAccountName,
-					CustomerINN = d.CounteragentINN,
-					CustomerCode = d.CounteragentCode,
-					CustomerName = d.CounteragentName,
-					Invoice = d.Invoice,
 					IncomingInvoiceNumber = d.BaseDocumentNumber,
 					IncomingInvoiceDate = d.BaseDocumentDate,
-				};
-				FillHeader(invoice, d);
-				invoice.items.Set(d.Items.Select(i =>
-				{
-					var item = new ReturnedInvoiceItem
-					{
-						PriceWithNdsDecimal = i.Price,
-						SumWithNdsDecimal = i.Sum,
-						NdsDecimal = i.Nds,
-						NdsPercentDecimal = i.NdsPercent,
-						AlcoCategoryCode = i.AlcoCategoryCode,
-						ProducerJurPersonName = i.ProducerJurPersonName,
-						ProducerJurPersonInn = i.ProducerJurPersonInn,
-						ProducerJurPersonKpp = i.ProducerJurPersonKpp,
-					};
-					FillItem(item, i, d);
-					return item;
-				}));
+				}, d);
+				invoice.items.Set(d.Items.Select(i => FillReturnItem(new ReturnedInvoiceItem(), i, d)));
 				return invoice;
 			}));
 			return result;
@@ -188,41 +164,49 @@ namespace pritaLia.Internal
 			var result = new IncomingReturnedInvoices();
 			result.array.Set(documents.Select(d =>
 			{
-				var invoice = new IncomingReturnedInvoice
+				var invoice = FillReturn(new IncomingReturnedInvoice
 				{
-					RevenueAccountCode = d.AccountCode,
-					RevenueAccountName = d.AccountName,
-					WriteoffAccountCode = d.WriteoffAccountCode,
-					WriteoffAccountName = d.WriteoffAccountName,
-					CustomerINN = d.CounteragentINN,
-					CustomerCode = d.CounteragentCode,
-					CustomerName = d.CounteragentName,
-					Invoice = d.Invoice,
 					OutgoingInvoiceNumber = d.BaseDocumentNumber,
 					OutgoingInvoiceDate = d.BaseDocumentDate,
-				};
-				FillHeader(invoice, d);
-				invoice.items.Set(d.Items.Select(i =>
+				}, d);
+				invoice.items.Set(d.Items.Select(i => FillReturnItem(new IncomingReturnedInvoiceItem
 				{
-					var item = new IncomingReturnedInvoiceItem
-					{
-						IncomePriceDecimal = i.IncomePrice,
-						IncomeSumDecimal = i.IncomeSum,
-						PriceWithNdsDecimal = i.Price,
-						SumWithNdsDecimal = i.Sum,
-						NdsDecimal = i.Nds,
-						NdsPercentDecimal = i.NdsPercent,
-						AlcoCategoryCode = i.AlcoCategoryCode,
-						ProducerJurPersonName = i.ProducerJurPersonName,
-						ProducerJurPersonInn = i.ProducerJurPersonInn,
-						ProducerJurPersonKpp = i.ProducerJurPersonKpp,
-					};
-					FillItem(item, i, d);
-					return item;
-				}));
+					IncomePriceDecimal = i.IncomePrice,
+					IncomeSumDecimal = i.IncomeSum,
+				}, i, d)));
 				return invoice;
 			}));
 			return result;
+		}
+
+		/// <summary>Copies the header values every return has.</summary>
+		private static T FillReturn<T>(T target, ExternalDocument source) where T : ReturnDocument
+		{
+			FillHeader(target, source);
+			target.RevenueAccountCode = source.AccountCode;
+			target.RevenueAccountName = source.AccountName;
+			target.WriteoffAccountCode = source.WriteoffAccountCode;
+			target.WriteoffAccountName = source.WriteoffAccountName;
+			target.CustomerINN = source.CounteragentINN;
+			target.CustomerCode = source.CounteragentCode;
+			target.CustomerName = source.CounteragentName;
+			target.Invoice = source.Invoice;
+			return target;
+		}
+
+		/// <summary>Copies the line values every return has.</summary>
+		private static T FillReturnItem<T>(T target, ExternalDocumentItem source, ExternalDocument header) where T : ReturnDocumentItem
+		{
+			FillItem(target, source, header);
+			target.PriceWithNdsDecimal = source.Price;
+			target.SumWithNdsDecimal = source.Sum;
+			target.NdsDecimal = source.Nds;
+			target.NdsPercentDecimal = source.NdsPercent;
+			target.AlcoCategoryCode = source.AlcoCategoryCode;
+			target.ProducerJurPersonName = source.ProducerJurPersonName;
+			target.ProducerJurPersonInn = source.ProducerJurPersonInn;
+			target.ProducerJurPersonKpp = source.ProducerJurPersonKpp;
+			return target;
 		}
 
 		/// <summary>Copies an incoming invoice's header and lines; service documents share them.</summary>
