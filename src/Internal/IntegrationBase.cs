@@ -31,7 +31,6 @@ namespace pritaLia.Internal
 		/// </summary>
 		public static void ConnectToServer(string server, string login, string password)
 		{
-			Init();
 			ServerSession.SignIn(server, login, password);
 			try
 			{
