@@ -79,12 +79,11 @@ namespace pritaLia
 		}
 
 		/// <summary>
-		/// Hash stays reference-based, so two collections that are equal here can still hash
-		/// differently.
+		/// Hashes the item count, so collections that Equals treats as equal hash alike.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return null == array ? 0 : array.Values.Length;
 		}
 	}
 }

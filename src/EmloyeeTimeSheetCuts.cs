@@ -81,6 +81,14 @@ namespace pritaLia
 			}
 		}
 
+		/// <summary>
+		/// Hashes the item count, so collections that Equals treats as equal hash alike.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return array == null ? 0 : array.Values.Length;
+		}
+
 		#endregion
 	}
 }

@@ -310,6 +310,7 @@ namespace pritaLia
 			if (item.CheckNumber != CheckNumber) return false;
 			if (item.OrderClosed != OrderClosed) return false;
 			if (item.TypeOfActivity != TypeOfActivity) return false;
+			if (item.orderServiceType != orderServiceType) return false;
 			if (item.Article != Article) return false;
 			if (item.Nomenclature != Nomenclature) return false;
 			if (item.NomenclatureType != NomenclatureType) return false;
@@ -343,9 +344,12 @@ namespace pritaLia
 			return true;
 		}
 
+		/// <summary>
+		/// Hashes OrderId, which Equals compares, so items that Equals treats as equal hash alike.
+		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return OrderId == null ? 0 : OrderId.GetHashCode();
 		}
 
 		#endregion

@@ -183,9 +183,12 @@ namespace pritaLia
 			return orders == null && item.orders == null;
 		}
 
+		/// <summary>
+		/// Hashes Number, which Equals compares, so items that Equals treats as equal hash alike.
+		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Number == null ? 0 : Number.GetHashCode();
 		}
 
 		#endregion

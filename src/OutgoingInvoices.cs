@@ -65,11 +65,11 @@ namespace pritaLia
 		}
 
 		/// <summary>
-		/// Reference-based hash, so equal collections can still hash differently.
+		/// Hashes the item count, so collections that Equals treats as equal hash alike.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return null == array ? 0 : array.Values.Length;
 		}
 	}
 }

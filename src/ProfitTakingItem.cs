@@ -110,9 +110,12 @@ namespace pritaLia
 			return true;
 		}
 
+		/// <summary>
+		/// Hashes PaymentTypeId, which Equals compares, so items that Equals treats as equal hash alike.
+		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return PaymentTypeId == null ? 0 : PaymentTypeId.GetHashCode();
 		}
 
 		#endregion

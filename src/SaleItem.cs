@@ -212,6 +212,8 @@ namespace pritaLia
                 return false;
             if (!Equals(other.NomenclatureTypeName, NomenclatureTypeName))
                 return false;
+            if (!Equals(other.NomenclatureOuterEanCode, NomenclatureOuterEanCode))
+                return false;
             if (!Equals(other.MeasureUnitCode, MeasureUnitCode))
                 return false;
             if (!Equals(other.MeasureUnitName, MeasureUnitName))
@@ -244,12 +246,11 @@ namespace pritaLia
         }
 
         /// <summary>
-        /// This falls back to reference identity, so two rows that Equals treats as equal usually
-        /// get different hashes. Hash-based collections will not dedupe them.
+        /// Hashes Article, which Equals compares, so rows that Equals treats as equal hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Article == null ? 0 : Article.GetHashCode();
         }
     }
 }

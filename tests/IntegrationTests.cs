@@ -52,8 +52,8 @@ namespace braratroCoffeHouseInterface.Tests
 			var g = live.Groups.Single();
 			Assert.Equal(new object[] { GroupId, "G1", "Drinks", 2, 3, true }, new object[] { g.Id, g.Article, g.Name, g.Type, g.Position, g.PositionHasValue });
 			var p = live.Items.Single();
-			Assert.Equal(new object[] { ProductId, GroupId, "Latte", 12.5, true, false, true, false },
-				new object[] { p.Id, p.ParentId, p.Name, p.Price, p.PriceHasValue, p.PrintInCheque, p.PrintInChequeHasValue, p.IncludedInMenuHasValue });
+			Assert.Equal(new object[] { ProductId, GroupId, "Latte", 12.5, true, false, true, false, false },
+				new object[] { p.Id, p.ParentId, p.Name, p.Price, p.PriceHasValue, p.PrintInCheque, p.PrintInChequeHasValue, p.IncludedInMenuHasValue, p.UseBalanceForSellHasValue });
 			Assert.Equal(new[] { "460001" }, p.Barcodes);
 			Assert.Equal(2.0, p.ChoiceBindings.Single(b => b.Article == "M1").MaxAmount);
 
@@ -61,6 +61,8 @@ namespace braratroCoffeHouseInterface.Tests
 			Assert.Equal(new[] { "G1", "G2" }, all.Groups.Select(x => x.Article));
 			Assert.Equal(new[] { "P1", "P2" }, all.Items.Select(x => x.Article));
 			Assert.True(all.Items[1].Deleted);
+			// A root product without a Guid comes back with no id and no parent, not an all-zero Guid.
+			Assert.Equal(new string[] { null, null }, new[] { all.Items[1].Id, all.Items[1].ParentId });
 		}
 
 		[Fact]
@@ -114,7 +116,10 @@ namespace braratroCoffeHouseInterface.Tests
 		{
 			var date = new DateTime(2026, 3, 1, 9, 30, 0);
 			var document = new TreeMenuChangeDocument { Number = "PL-1", Date = date, ConceptionCode = "C1", Comment = "spring", DeletePreviousMenu = true, Processed = true };
-			document.Items = new ITreeMenuChangeDocumentItem[] { Row(ProductId, "P1", 100, 2), Row(ProductId, "P1", 90, 2, "VIP"), Row(null, "P2", 50, 1) };
+			// The VIP row comes first and is not included, while the product's base row is.
+			var vip = Row(ProductId, "P1", 90, 2, "VIP");
+			vip.Including = false;
+			document.Items = new ITreeMenuChangeDocumentItem[] { vip, Row(ProductId, "P1", 100, 2), Row(null, "P2", 50, 1) };
 			SignIn();
 			var integration = new Integration();
 			integration.ImportPriceList(new TreeMenuChangeDocument { Number = "PL-2", Items = new ITreeMenuChangeDocumentItem[] { Row(null, "P9", 1, 1) } });
@@ -129,8 +134,8 @@ namespace braratroCoffeHouseInterface.Tests
 			Assert.Equal(new[] { "P2", "P1", "P1" }, rows.Select(r => r.ProductArticle));
 			Assert.Equal(new[] { null, "VIP", null }, rows.Select(r => r.Category));
 			Assert.Equal(new[] { 50.0, 90.0, 100.0 }, rows.Select(r => r.NewPrice));
-			Assert.Equal(new object[] { ProductId, 2, true, "D1", true },
-				new object[] { rows[2].ProductId, rows[2].Num, rows[2].NumHasValue, rows[2].DepartmentId, rows[1].Including });
+			Assert.Equal(new object[] { ProductId, 2, true, "D1", false, true, null },
+				new object[] { rows[2].ProductId, rows[2].Num, rows[2].NumHasValue, rows[2].DepartmentId, rows[1].Including, rows[2].Including, rows[0].ProductId });
 		}
 
 		private static AssemblyChart Chart(string article, DateTime from, DateTime? to)

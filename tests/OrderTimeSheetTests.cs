@@ -129,6 +129,12 @@ namespace braratroCoffeHouseInterface.Tests
 			Assert.Equal("Брак", w.RemovalTypeName);
 			Assert.Equal("Круассан", w.Nomenclature);
 			Assert.Equal("1.2500", w.NomenclatureAmount_DecimalAsString);
+
+			// The same line converted again is equal to it until its service type differs.
+			var again = Braratro1CAdapter.ConvertOrders(Export(March5, ExternalDocumentType.SESSION_ORDERS), March5).OrdersDocumentArray.Single().OrderDocumentItems[0];
+			Assert.Equal(lines[0], again);
+			again.OrderServiceType = 2;
+			Assert.NotEqual(lines[0], again);
 		}
 
 		[Fact]

@@ -207,7 +207,7 @@ namespace pritaLia.Internal
 				PrechequePrintable = item.NullablePrintInPrecheque,
 				Position = item.NullablePosition,
 				ValueAddedTax = item.NullableValueAddedTax,
-				UseBalanceForSell = item.UseBalanceForSell,
+				UseBalanceForSell = item.NullableUseBalanceForSell,
 				Type = item.Type,
 				ParentGuid = Convert(item.ParentId),
 				ParentArticle = item.ParentArticle,
@@ -241,9 +241,9 @@ namespace pritaLia.Internal
 				NullableValueAddedTax = item.ValueAddedTax,
 				NullableUseBalanceForSell = item.UseBalanceForSell,
 				Type = item.Type,
-				ParentId = Convert(item.ParentGuid.GetValueOrFakeDefault<Guid>()),
+				ParentId = Convert(item.ParentGuid),
 				ParentArticle = item.ParentArticle,
-				Id = Convert(item.Guid.GetValueOrFakeDefault<Guid>()),
+				Id = Convert(item.Guid),
 				CookingPlaceType = item.CookingPlaceType,
 				MeasureUnit = item.MeasureUnit,
 				AccountingCategoryCode = item.AccountingCategoryCode,
@@ -355,14 +355,16 @@ namespace pritaLia.Internal
 			{
 				foreach (var kvp in item.PricesForCategories)
 				{
+					// A category without its own inclusion flag takes the general one.
+					bool including;
 					result.Add(new TreeMenuChangeDocumentItem
 					{
 						DepartmentId = item.DepartmentId,
 
-						Including = item.Including,
+						Including = item.IncludeForCategories.TryGetValue(kvp.Key, out including) ? including : item.Including,
 						NullableNum = item.Num,
 						ProductArticle = item.ProductArticle,
-						ProductId = Convert(item.ProductId.GetValueOrFakeDefault<Guid>()),
+						ProductId = Convert(item.ProductId),
 						NullableNewPrice = kvp.Value,
 						Category = kvp.Key
 					});
@@ -378,7 +380,7 @@ namespace pritaLia.Internal
 					NullableNewPrice = item.NewPrice,
 					NullableNum = item.Num,
 					ProductArticle = item.ProductArticle,
-					ProductId = Convert(item.ProductId.GetValueOrFakeDefault<Guid>())
+					ProductId = Convert(item.ProductId)
 				});
 			}
 
@@ -390,7 +392,7 @@ namespace pritaLia.Internal
 		{
 			// Items are grouped by article plus product id, so every per-category row for one
 			// product folds into a single external item. Only the first row seen for a key
-			// supplies DepartmentId, Including and Num.
+			// supplies DepartmentId and Num; Including comes from the base row when there is one.
 			var productDic = new Dictionary<string, ExternalTreeMenuChangeDocumentItem>();
 			foreach (var item in items)
 			{
@@ -418,6 +420,7 @@ namespace pritaLia.Internal
 				if (string.IsNullOrEmpty(item.Category))
 				{
 					externalItem.NewPrice = item.NullableNewPrice;
+					externalItem.Including = item.Including;
 				}
 				else
 				{
