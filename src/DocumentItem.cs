@@ -1,64 +1,18 @@
 using System;
-using System.Globalization;
 using System.Runtime.InteropServices;
-using pritaLia.Internal;
 
 namespace pritaLia
 {
 	/// <summary>
-	/// Product, store and cost values of a goods document line. The department and legal-entity
-	/// values repeat the document's header for clients that still read them from the line.
+	/// A goods document line: the product and cost values, and its store. The department and
+	/// legal-entity values repeat the document's header for clients that still read them from the line.
 	/// </summary>
 	[ComVisible(false)]
-	public abstract class DocumentItem
+	public abstract class DocumentItem : GoodsItem
 	{
 		public string StoreCode { get; internal set; }
 
 		public string StoreName { get; internal set; }
-
-		public string Article { get; internal set; }
-
-		public string Nomenclature { get; internal set; }
-
-		public int NomenclatureType { get; internal set; }
-
-		public string NomenclatureType_Int32AsString { get { return NomenclatureType.ToString(CultureInfo.InvariantCulture); } }
-
-		public string NomenclatureTypeName { get; internal set; }
-
-		public string NomenclatureOuterEanCode { get; internal set; }
-
-		public string MeasureUnitCode { get; internal set; }
-
-		public string MeasureUnitName { get; internal set; }
-
-		public string AccountingCategory { get; internal set; }
-
-		public string AccountingCategoryCode { get; internal set; }
-
-		internal decimal AmountDecimal { get; set; }
-
-		public double Amount { get { return Decimal.ToDouble(AmountDecimal); } }
-
-		public string Amount_DecimalAsString { get { return XmlHelper.SaveDecimal(AmountDecimal, 4); } }
-
-		internal decimal CostPriceByUnitDecimal { get; set; }
-
-		public double CostPriceByUnit { get { return Decimal.ToDouble(CostPriceByUnitDecimal); } }
-
-		public string CostPriceByUnit_DecimalAsString { get { return XmlHelper.SaveDecimal(CostPriceByUnitDecimal, 2); } }
-
-		internal decimal CostPriceDecimal { get; set; }
-
-		public double CostPrice { get { return Decimal.ToDouble(CostPriceDecimal); } }
-
-		public string CostPrice_DecimalAsString { get { return XmlHelper.SaveDecimal(CostPriceDecimal, 2); } }
-
-		internal decimal NdsProductPercentDecimal { get; set; }
-
-		public double NdsProductPercent { get { return Decimal.ToDouble(NdsProductPercentDecimal); } }
-
-		public string NdsProductPercent_DecimalAsString { get { return XmlHelper.SaveDecimal(NdsProductPercentDecimal, 2); } }
 
 		[Obsolete]
 		public string DepartmentCode { get; internal set; }

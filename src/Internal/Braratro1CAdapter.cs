@@ -28,15 +28,9 @@ namespace pritaLia.Internal
 			target.Comment = source.Comment;
 		}
 
-		/// <summary>
-		/// Copies a goods line's product, store and cost values, and the header's department and
-		/// legal entity into the line's obsolete members.
-		/// </summary>
-#pragma warning disable 612, 618
-		internal static void FillItem(DocumentItem target, ExternalDocumentItem source, ExternalDocument header)
+		/// <summary>Copies a goods line's product and cost values.</summary>
+		internal static void FillGoods(GoodsItem target, ExternalDocumentItem source)
 		{
-			target.StoreCode = source.StoreCode;
-			target.StoreName = source.StoreName;
 			target.Article = source.Article;
 			target.Nomenclature = source.Nomenclature;
 			target.NomenclatureType = source.NomenclatureType;
@@ -50,6 +44,18 @@ namespace pritaLia.Internal
 			target.CostPriceByUnitDecimal = source.CostPriceByUnit;
 			target.CostPriceDecimal = source.CostPrice;
 			target.NdsProductPercentDecimal = source.NdsProductPercent;
+		}
+
+		/// <summary>
+		/// Copies a goods line's product, store and cost values, and the header's department and
+		/// legal entity into the line's obsolete members.
+		/// </summary>
+#pragma warning disable 612, 618
+		internal static void FillItem(DocumentItem target, ExternalDocumentItem source, ExternalDocument header)
+		{
+			FillGoods(target, source);
+			target.StoreCode = source.StoreCode;
+			target.StoreName = source.StoreName;
 			target.DepartmentCode = header.DepartmentCode;
 			target.DepartmentName = header.DepartmentName;
 			target.JuristicPersonINN = header.JuristicPersonINN;
@@ -394,21 +400,8 @@ namespace pritaLia.Internal
 				};
 				foreach (var source in document.Items)
 				{
-					transfer.items.Add(new InternalTransferItem
+					var item = new InternalTransferItem
 					{
-						Article = source.Article,
-						Nomenclature = source.Nomenclature,
-						NomenclatureType = source.NomenclatureType,
-						NomenclatureTypeName = source.NomenclatureTypeName,
-						NomenclatureOuterEanCode = source.NomenclatureOuterEanCode,
-						MeasureUnitCode = source.MeasureUnitCode,
-						MeasureUnitName = source.MeasureUnitName,
-						AccountingCategory = source.AccountingCategory,
-						AccountingCategoryCode = source.AccountingCategoryCode,
-						AmountDecimal = source.Amount,
-						CostPriceByUnitDecimal = source.CostPriceByUnit,
-						CostPriceDecimal = source.CostPrice,
-						NdsProductPercentDecimal = source.NdsProductPercent,
 						StoreOutcomeCode = transfer.StoreOutcomeCode,
 						StoreOutcomeName = transfer.StoreOutcomeName,
 						DepartmentOutcomeCode = transfer.DepartmentOutcomeCode,
@@ -421,7 +414,9 @@ namespace pritaLia.Internal
 						DepartmentIncomeName = transfer.DepartmentIncomeName,
 						JuristicPersonIncomeINN = transfer.JuristicPersonIncomeINN,
 						JuristicPersonIncomeName = transfer.JuristicPersonIncomeName
-					});
+					};
+					FillGoods(item, source);
+					transfer.items.Add(item);
 				}
 				result.array.Add(transfer);
 			}
