@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Runtime.InteropServices;
 using pritaLia.Interfaces;
 using pritaLia.Internal;
@@ -8,37 +7,13 @@ namespace pritaLia
 {
 	/// <summary>
 	/// COM-visible sold line of an order. Each value and its text property share one backing
-	/// value; the amount keeps 4 places in its text, money and percents 2.
+	/// value; money and percents keep 2 places in their text.
 	/// </summary>
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("228091D5-9999-43C6-92ED-58A8E4948EE4")]
-	public class OrderSaleItem : IOrderSaleItem
+	public class OrderSaleItem : OrderProductItem, IOrderSaleItem
 	{
-		public string Article { get; set; }
-
-		public string Nomenclature { get; set; }
-
-		public int NomenclatureType { get; set; }
-
-		public string NomenclatureType_Int32AsString
-		{
-			get { return NomenclatureType.ToString(CultureInfo.InvariantCulture); }
-			set { NomenclatureType = Int32.Parse(value, CultureInfo.InvariantCulture); }
-		}
-
-		public string NomenclatureTypeName { get; set; }
-
-		public string NomenclatureOuterEanCode { get; set; }
-
-		public string MeasureUnitCode { get; set; }
-
-		public string MeasureUnitName { get; set; }
-
-		public string AccountingCategory { get; set; }
-
-		public string AccountingCategoryCode { get; set; }
-
 		public string SoldWithDishCode { get; set; }
 
 		public string SoldWithDishName { get; set; }
@@ -55,18 +30,6 @@ namespace pritaLia
 		{
 			get { return XmlHelper.SaveDecimal(nomenclaturePriceDecimal, 2); }
 			set { nomenclaturePriceDecimal = XmlHelper.LoadDecimal(value); }
-		}
-
-		public double NomenclatureAmount
-		{
-			get { return Decimal.ToDouble(nomenclatureAmountDecimal); }
-			set { nomenclatureAmountDecimal = (decimal)value; }
-		}
-
-		public string NomenclatureAmount_DecimalAsString
-		{
-			get { return XmlHelper.SaveDecimal(nomenclatureAmountDecimal, 4); }
-			set { nomenclatureAmountDecimal = XmlHelper.LoadDecimal(value); }
 		}
 
 		public double SumWithNds
@@ -118,7 +81,6 @@ namespace pritaLia
 		}
 
 		internal decimal nomenclaturePriceDecimal;
-		internal decimal nomenclatureAmountDecimal;
 		internal decimal sumWithNdsDecimal;
 		internal decimal nomenclatureDiscountSumDecimal;
 		internal decimal ndsSumDecimal;

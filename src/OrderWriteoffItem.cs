@@ -1,60 +1,18 @@
-using System;
-using System.Globalization;
 using System.Runtime.InteropServices;
 using pritaLia.Interfaces;
-using pritaLia.Internal;
 
 namespace pritaLia
 {
 	/// <summary>
-	/// COM-visible written-off line of an order. Each value and its text property share one
-	/// backing value.
+	/// COM-visible written-off line of an order.
 	/// </summary>
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("B3EA6F38-D289-4DC4-867D-E58CE157872E")]
-	public class OrderWriteoffItem : IOrderWriteoffItem
+	public class OrderWriteoffItem : OrderProductItem, IOrderWriteoffItem
 	{
 		public string RemovalTypeId { get; set; }
 
 		public string RemovalTypeName { get; set; }
-
-		public string Article { get; set; }
-
-		public string Nomenclature { get; set; }
-
-		public int NomenclatureType { get; set; }
-
-		public string NomenclatureType_Int32AsString
-		{
-			get { return NomenclatureType.ToString(CultureInfo.InvariantCulture); }
-			set { NomenclatureType = Int32.Parse(value, CultureInfo.InvariantCulture); }
-		}
-
-		public string NomenclatureTypeName { get; set; }
-
-		public string NomenclatureOuterEanCode { get; set; }
-
-		public string MeasureUnitCode { get; set; }
-
-		public string MeasureUnitName { get; set; }
-
-		public string AccountingCategory { get; set; }
-
-		public string AccountingCategoryCode { get; set; }
-
-		public double NomenclatureAmount
-		{
-			get { return Decimal.ToDouble(nomenclatureAmountDecimal); }
-			set { nomenclatureAmountDecimal = (decimal)value; }
-		}
-
-		public string NomenclatureAmount_DecimalAsString
-		{
-			get { return XmlHelper.SaveDecimal(nomenclatureAmountDecimal, 4); }
-			set { nomenclatureAmountDecimal = XmlHelper.LoadDecimal(value); }
-		}
-
-		internal decimal nomenclatureAmountDecimal;
 	}
 }

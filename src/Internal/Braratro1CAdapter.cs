@@ -818,46 +818,42 @@ namespace pritaLia.Internal
 					});
 					break;
 				case WriteoffItemTypeCode:
-					order.writeoffs.Add(new OrderWriteoffItem
+					order.writeoffs.Add(FillOrderProduct(new OrderWriteoffItem
 					{
 						RemovalTypeId = item.RemovalTypeId,
-						RemovalTypeName = item.RemovalTypeName,
-						Article = item.Article,
-						Nomenclature = item.Nomenclature,
-						NomenclatureType = item.NomenclatureType,
-						NomenclatureTypeName = item.NomenclatureTypeName,
-						NomenclatureOuterEanCode = item.NomenclatureOuterEanCode,
-						MeasureUnitCode = item.MeasureUnitCode,
-						MeasureUnitName = item.MeasureUnitName,
-						AccountingCategory = item.AccountingCategory,
-						AccountingCategoryCode = item.AccountingCategoryCode,
-						nomenclatureAmountDecimal = item.nomenclatureAmountDecimal
-					});
+						RemovalTypeName = item.RemovalTypeName
+					}, item));
 					break;
 				default:
-					order.sales.Add(new OrderSaleItem
+					order.sales.Add(FillOrderProduct(new OrderSaleItem
 					{
-						Article = item.Article,
-						Nomenclature = item.Nomenclature,
-						NomenclatureType = item.NomenclatureType,
-						NomenclatureTypeName = item.NomenclatureTypeName,
-						NomenclatureOuterEanCode = item.NomenclatureOuterEanCode,
-						MeasureUnitCode = item.MeasureUnitCode,
-						MeasureUnitName = item.MeasureUnitName,
-						AccountingCategory = item.AccountingCategory,
-						AccountingCategoryCode = item.AccountingCategoryCode,
 						SoldWithDishCode = item.SoldWithDishCode,
 						SoldWithDishName = item.SoldWithDishName,
 						SoldWithDishOuterEanCode = item.SoldWithDishOuterEanCode,
 						nomenclaturePriceDecimal = item.nomenclaturePriceDecimal,
-						nomenclatureAmountDecimal = item.nomenclatureAmountDecimal,
 						sumWithNdsDecimal = item.sumWithNdsDecimal,
 						nomenclatureDiscountSumDecimal = item.nomenclatureDiscountSumDecimal,
 						ndsSumDecimal = item.ndsSumDecimal,
 						ndsPercentDecimal = item.ndsPercentDecimal
-					});
+					}, item));
 					break;
 			}
+		}
+
+		/// <summary>Copies an order line's product values and amount.</summary>
+		private static T FillOrderProduct<T>(T target, OrderDocumentItem source) where T : OrderProductItem
+		{
+			target.Article = source.Article;
+			target.Nomenclature = source.Nomenclature;
+			target.NomenclatureType = source.NomenclatureType;
+			target.NomenclatureTypeName = source.NomenclatureTypeName;
+			target.NomenclatureOuterEanCode = source.NomenclatureOuterEanCode;
+			target.MeasureUnitCode = source.MeasureUnitCode;
+			target.MeasureUnitName = source.MeasureUnitName;
+			target.AccountingCategory = source.AccountingCategory;
+			target.AccountingCategoryCode = source.AccountingCategoryCode;
+			target.nomenclatureAmountDecimal = source.nomenclatureAmountDecimal;
+			return target;
 		}
 
 		/// <summary>Null when nothing was exported; otherwise one timesheet per document.</summary>
