@@ -15,7 +15,7 @@ namespace pritaLia.Internal
 	/// </summary>
 	internal static class XmlHelper
 	{
-		internal static readonly string ComDataFormat = "yyyyMMddHHmmss";
+		internal static readonly string ComDateFormat = "yyyyMMddHHmmss";
 
 		/// <summary>
 		/// Saving always uses the first format, with three fraction digits. Loading also accepts
@@ -29,7 +29,7 @@ namespace pritaLia.Internal
 
 		internal static readonly string SimpleDateFormat = "yyyy-MM-dd";
 
-		internal static readonly string[] SimpeDateFormats = new []
+		internal static readonly string[] SimpleDateFormats = new []
 			{
 				SimpleDateFormat
 			};
@@ -79,13 +79,13 @@ namespace pritaLia.Internal
 		internal static void InitCrypter()
 		{
 			//пытаемся проиницилизировать crypter из IntegrationServerSettings.xml
-			string jsettingsFileName = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\IntegrationServerSettings.xml";
-			if (File.Exists(jsettingsFileName))
+			string settingsFileName = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\IntegrationServerSettings.xml";
+			if (File.Exists(settingsFileName))
 			{
 				try
 				{
 					XmlDocument settings = new XmlDocument();
-					settings.Load(jsettingsFileName);
+					settings.Load(settingsFileName);
 					int i = 1;
 					while (true)
 					{
@@ -236,11 +236,11 @@ namespace pritaLia.Internal
 			if (!CryptoContainerHelper.ReadContainer(fileName, out info, out errorMessage))
 			{
 				// fallback на обычное чтение данных (если вдруг включили/оключили шифрование)
-				object jresult = null;
-				try { jresult = LoadXmlClassRaw(fileName, serializer); }
+				object result = null;
+				try { result = LoadXmlClassRaw(fileName, serializer); }
 				catch { }
-				if (jresult != null)
-					return jresult;
+				if (result != null)
+					return result;
 				throw new RestoException(errorMessage);
 			}
 			using (MemoryStream stream = new MemoryStream(Crypter.DecryptData(info.Data)))
@@ -297,7 +297,7 @@ namespace pritaLia.Internal
 			switch (format)
 			{
 				case DateTimeFormat.SimpleDate:
-					retDate = LoadDateTime(value, SimpeDateFormats, errorString);
+					retDate = LoadDateTime(value, SimpleDateFormats, errorString);
 					break;
 				case DateTimeFormat.FullDateTime:
 					retDate = LoadDateTime(value, FullDateTimeFormats, errorString);
@@ -307,7 +307,7 @@ namespace pritaLia.Internal
 					{
 						// A null provider means the current culture is used, and any parse failure
 						// is rethrown after logging.
-						retDate = DateTime.ParseExact(value, ComDataFormat, null);
+						retDate = DateTime.ParseExact(value, ComDateFormat, null);
 					}
 					catch (Exception e)
 					{
@@ -368,7 +368,7 @@ namespace pritaLia.Internal
 				case DateTimeFormat.FullDateTime:
 					return dateTime.ToString(FullDateTimeFormats[0]);
 				case DateTimeFormat.ComDate:
-					return dateTime.ToString(ComDataFormat);
+					return dateTime.ToString(ComDateFormat);
 				default:
 					throw new FormatException(string.Format("Unknown format of DateTime: {0}", format));
 			}
