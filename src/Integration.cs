@@ -115,18 +115,18 @@ namespace pritaLia
             }
         }
 
-        public void ImportProducts(INomenclature inomenclature, bool importChoiceBindigs, int importType)
+        public void ImportProducts(INomenclature inomenclature, bool importChoiceBindings, int importType)
         {
             var nomenclature = (Nomenclature)inomenclature;
             try
             {
                 Log.InfoFormat("ImportProducts, items: {0}, importType: {1}", nomenclature.ItemsInternal.Values.Count(), importType);
-                // Every item value must be a MenuItem. importChoiceBindigs is passed through
+                // Every item value must be a MenuItem. importChoiceBindings is passed through
                 // unchanged and decides whether modifier bindings are imported along with the
                 // products.
                 TransferServiceClientFactory.ReferenceIntegrationService.ImportProducts(ClientInfo._1CIntegration(),
                                                                 nomenclature.ItemsInternal.Values.Select(x => Adapter.Convert((MenuItem)x)).ToList(),
-                                                                importChoiceBindigs, importType).CallSync();
+                                                                importChoiceBindings, importType).CallSync();
                 Log.Info("Imported");
             }
             catch (Exception exception)
@@ -137,9 +137,9 @@ namespace pritaLia
             }
         }
 
-        public void ImportChoiceBindings(IChoiceBindingInfoList iсhoiceBindingList)
+        public void ImportChoiceBindings(IChoiceBindingInfoList ichoiceBindingList)
         {
-            var choiceBindingList = (ChoiceBindingInfoList)iсhoiceBindingList;
+            var choiceBindingList = (ChoiceBindingInfoList)ichoiceBindingList;
             try
             {
                 Log.InfoFormat("ImportChoiceBindings, items: {0}", choiceBindingList.ItemsInternal.Values.Count());
