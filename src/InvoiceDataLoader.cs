@@ -74,8 +74,7 @@ namespace pritaLia {
 		/// </summary>
 		public Interfaces.IInvoiceData[] LoadInvoiceDataFromFile(string fileName, DateTime dateFrom, DateTime dateTo) {
 			var invoices = Internal.XmlHelper.LoadXmlClass<InvoiceData[]>(fileName);
-			Interfaces.IInvoiceData[] retval = invoices.Where(i => i.Date >= dateFrom && i.Date <= dateTo).ToArray();
-			return retval;
+			return invoices.Where(i => i.Date >= dateFrom && i.Date <= dateTo).ToArray();
 		}
 
 		/// <summary>

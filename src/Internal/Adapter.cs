@@ -64,7 +64,7 @@ namespace pritaLia.Internal
 				GrossWeight = item.GrossWeightInternal,
 				NetWeight = item.NetWeightInternal,
 				OutWeight = item.NullableOutWeight,
-				StoreSpecification = (int)item.StoreSpecification
+				StoreSpecification = item.StoreSpecification
 			};
 			result.Departments.AddRange(item.Departments);
 
